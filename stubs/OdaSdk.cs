@@ -1,5 +1,5 @@
 // Stand-in for the ODA Drawings SDK, which can't be had here. Creating Services stands for starting
-// the engine, Dispose for stopping it; Database reads a drawing in DXF text form only, not DWG, and holds the
+// the engine, Dispose for stopping it; Database reads a drawing in DXF text form only, and holds the
 // entities of its ENTITIES section, each with its type and its group codes.
 using System;
 using System.Collections.Generic;
